@@ -1,0 +1,9 @@
+namespace Resto.Front.Api.RENMETEC.PaymentPlugin.Interfaces
+{
+    internal interface ITransactionVerification
+    {
+        bool IsOperationClosedSuccessfully { get; }
+        void StartNewTransaction();
+        void TransactionClosedSuccessfully();
+    }
+}
