@@ -10,7 +10,11 @@ namespace Resto.Front.Api.RENMETEC.PaymentPlugin.Tests
     {
         public List<string> Errors { get; } = new List<string>();
 
+        public List<string> Infos { get; } = new List<string>();
+
         public void Error(string message) => Errors.Add(message);
+
+        public void Info(string message) => Infos.Add(message);
     }
 
     internal class MemoryPaymentDataContext : IPaymentDataContext
