@@ -9,9 +9,8 @@ using Resto.Front.Api;
 PluginContext.Log = new ConsoleLog();
 var assembly = Assembly.LoadFrom(Path.Combine(AppContext.BaseDirectory, "Resto.Front.Api.RENMETEC.PaymentPlugin.dll"));
 var pluginType = assembly.GetExportedTypes().Single(t => typeof(IFrontPlugin).IsAssignableFrom(t) && !t.IsAbstract);
-using (var plugin = (IFrontPlugin)Activator.CreateInstance(pluginType))
-{
-}
+var plugin = (IFrontPlugin)Activator.CreateInstance(pluginType);
+plugin.Dispose();
 
 internal class ConsoleLog : ILog
 {
