@@ -23,20 +23,18 @@ namespace Resto.Front.Api.RENMETEC.PaymentPlugin.Extension
         public static void StartHost(this IServiceProvider services)
         {
             // Services come back in registration order, which sets the start order.
-            var servs = services.GetServices<Interfaces.IHostedService>();
-            foreach (var s in servs)
+            foreach (var service in services.GetServices<Interfaces.IHostedService>())
             {
-                s.Start();
+                service.Start();
             }
         }
 
         public static void StopHost(this IServiceProvider services)
         {
-            var servs = services.GetServices<Interfaces.IHostedService>();
             // Stops in reverse registration order, so services started later stop first.
-            foreach (var s in servs.Reverse())
+            foreach (var service in services.GetServices<Interfaces.IHostedService>().Reverse())
             {
-                s.Stop();
+                service.Stop();
             }
         }
     }
