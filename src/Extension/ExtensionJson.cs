@@ -16,10 +16,10 @@ namespace Resto.Front.Api.RENMETEC.PaymentPlugin.Extension
         /// <summary>
         /// Never throws. On false, result is default and error holds the reason.
         /// </summary>
-        internal static bool TryParseJson<T>(this string obj, out T result, out string error)
+        internal static bool TryParseJson<T>(this string json, out T result, out string error)
         {
             error = string.Empty;
-            if (string.IsNullOrWhiteSpace(obj))
+            if (string.IsNullOrWhiteSpace(json))
             {
                 error = "Input string is null or empty";
                 result = default;
@@ -29,18 +29,17 @@ namespace Resto.Front.Api.RENMETEC.PaymentPlugin.Extension
             {
                 // A literal "null" payload would yield null; throwing sends it to the general
                 // handler so the call reports failure.
-                var json = JsonConvert.DeserializeObject<T>(obj, _settings) ?? throw new Exception("Null DeserializeObject");
-                result = json;
+                result = JsonConvert.DeserializeObject<T>(json, _settings) ?? throw new Exception("Null DeserializeObject");
                 return true;
             }
             catch (JsonException jsonErr)
             {
-                PluginContext.Log.Error($"JSON parse error: {jsonErr.Message}, data: {obj}");
+                PluginContext.Log.Error($"JSON parse error: {jsonErr.Message}, data: {json}");
                 error = "JSON Error: " + jsonErr.Message;
             }
             catch (Exception err)
             {
-                PluginContext.Log.Error($"General error in TryParseJson: {err.Message}, data: {obj}, stack trace: {err.StackTrace}");
+                PluginContext.Log.Error($"General error in TryParseJson: {err.Message}, data: {json}, stack trace: {err.StackTrace}");
                 error = "Error: " + err.Message;
             }
             result = default;
