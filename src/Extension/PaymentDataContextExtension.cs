@@ -22,10 +22,9 @@ namespace Resto.Front.Api.RENMETEC.PaymentPlugin.Extension
             var json = context.GetCustomData();
             // Any parse failure, including empty data, returns null, and the error text is
             // dropped.
-            var data = json.TryParseJson<T>(out var d, out var _);
-            if (data == false)
+            if (!json.TryParseJson<T>(out var data, out _))
                 return default;
-            return d;
+            return data;
         }
     }
 }
